@@ -7,11 +7,11 @@ using Xunit;
 public class TesteScena
 {
     Scena scena = new Scena();
-    StringWriter iesire;
 
     string Executa(params string[] linii)
     {
-        Console.SetOut(iesire = new StringWriter());
+        StringWriter iesire = new StringWriter();
+        Console.SetOut(iesire);
         foreach (string linie in linii)
             scena.Executa(linie);
         return iesire.ToString();
